@@ -1,0 +1,127 @@
+using AngleSharp.Html.Parser;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using Serenity.Services;
+using Sunny.UI;
+using System;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public partial class FrmUsedcarsMotopfoheBg : FrmWithCallBack
+    {
+        #region Events
+
+        private void ContinueProcess()
+        {
+            BtnContinue.Visible = false;
+
+            // Resumes only when the session's last process matches this value; otherwise just the
+            // continue button is hidden.
+            if (Session.LastProcess == Module1.SERT("ﴉﴫﴺﴊﴫﴺﴯﴧﴢ", 79756622))
+            {
+                Category.Enabled = false;
+                LimitResults.Enabled = false;
+                SaveToList.Enabled = false;
+                BtnOtherOptions.Enabled = false;
+                BtnActions.Enabled = false;
+
+                Progres.Visible = true;
+                BtnExportToExcel.Visible = false;
+
+                Session.IsProcessing = true;
+                Session.IsStopScroll = true;
+
+                BtnProses.Text = Config.Current.Stop;
+                BtnProses.Enabled = true;
+
+                // These timers run only during a run; StopProcess disables them again.
+                timerSaveSetting.Enabled = true;
+                timerSaveToDb.Enabled = true;
+
+                GetDetail();
+            }
+        }
+        private void HideWaiting()
+        {
+            TimerWaiting.Stop();
+            Waiting.Visible = false;
+        }
+        private void InitFilterUrls()
+        {
+            if (!string.IsNullOrEmpty(Session.Cfg.FilterUrls))
+            {
+                // StringSplitOptions.None keeps empty entries, so two adjacent separators yield an
+                // empty filter string.
+                string[] filters = Session.Cfg.FilterUrls.Split(W(-1305145091 ^ -1494890800), StringSplitOptions.None);
+                Browser.InitFilterUrl(filters, CoreWebView2WebResourceContext.All);
+            }
+        }
+        private async void StartProcess()
+        {
+            // Disabled first so a second start cannot begin while the hub connects; the finally
+            // block re-enables it on every path.
+            BtnProses.Enabled = false;
+
+            // As async void, this method has no caller that can catch errors, so every exception
+            // is shown to the user here.
+            try
+            {
+                bool hub_berhasil = await InitSignalR();
+
+                if (hub_berhasil)
+                {
+                    WebMsg.Send(Browser, new { Type = W(-1280260930 ^ -1483201742), Action = W(1384215877 ^ 333752533) });
+
+                    new Common().LogHitLisence(Session.Cfg.FeatureId);
+
+                    ToggleFormControls();
+
+                    // Each stage takes the awaited result of the one before it.
+                    await Scrape(await DoParse(await ScrapingExtern(), false));
+                }
+            }
+            catch (Exception ex)
+            {
+                await ShowErrorAsync(ex.Message);
+            }
+            finally
+            {
+                TimerWaiting.Stop();
+                Waiting.Visible = false;
+                BtnProses.Enabled = true;
+            }
+        }
+        private void StopProcess()
+        {
+            Session.IsStopScroll = true;
+            Session.IsProcessing = false;
+
+            Category.Enabled = true;
+            LimitResults.Enabled = true;
+            SaveToList.Enabled = true;
+            BtnAddList.Enabled = true;
+            BtnRefreshList.Enabled = true;
+            BtnOtherOptions.Enabled = true;
+            BtnActions.Enabled = true;
+            BtnProses.Text = Config.Current.Start;
+            BtnProses.Enabled = true;
+
+            Progres.Visible = false;
+            BtnExportToExcel.Visible = (Result.Datas.Count > 0);
+
+            timerSaveSetting.Enabled = false;
+            timerSaveToDb.Enabled = false;
+
+            // Set before saving so the stored session carries the stop time.
+            Session.LastUpdate = DateTime.Now;
+            SaveSession(false);
+        }
+        private void IncrementProgress()
+        {
+            Progres.Value = Progres.Value + 1;
+        }
+        #endregion
+    }
+}

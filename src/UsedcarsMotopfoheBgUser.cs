@@ -1,0 +1,7 @@
+namespace Obsalin
+{
+    public class UsedcarsMotopfoheBgUser
+    {
+        public UsedcarsMotopfoheBgUserData data { get; set; }
+    }
+}
