@@ -16,6 +16,8 @@ namespace Obsalin
         public int IntervalDetailMin { get; set; }
         public int IntervalDetailMax { get; set; }
         public string FilterUrls { get; set; }
+        public string FeatureId { get; set; }
+        public string HubUrl { get; set; }
 
         public AppSettings()
         {
@@ -31,6 +33,8 @@ namespace Obsalin
             IntervalDetailMin = 1;
             IntervalDetailMax = 5;
             FilterUrls = global::Module1.SERT("2096101548", 2096101548);
+            FeatureId = nameof(FrmUsedcarsMotopfoheBg);
+            HubUrl = "http://127.0.0.1:5280/hub";
         }
     }
 }

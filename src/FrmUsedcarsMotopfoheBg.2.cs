@@ -1,11 +1,15 @@
 using AngleSharp.Html.Parser;
+using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using Serenity.Services;
 using Sunny.UI;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Config = Obsalin.CT;
 
 namespace Obsalin
 {
@@ -123,5 +127,79 @@ namespace Obsalin
             Progres.Value = Progres.Value + 1;
         }
         #endregion
+
+        HubConnection Hub;
+
+        /// <summary>
+        /// Connects to the hub at Session.Cfg.HubUrl while Waiting shows; false, with the reason
+        /// logged, when that fails.
+        /// </summary>
+        private async Task<bool> InitSignalR()
+        {
+            Waiting.Visible = true;
+            TimerWaiting.Start();
+            try
+            {
+                Hub = new HubConnectionBuilder().WithUrl(Session.Cfg.HubUrl).Build();
+                await Hub.StartAsync();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                AddLog("InitSignalR: " + ex.Message, "Error");
+                return false;
+            }
+        }
+
+        private void ToggleFormControls()
+        {
+            Category.Enabled = false;
+            LimitResults.Enabled = false;
+            SaveToList.Enabled = false;
+            BtnAddList.Enabled = false;
+            BtnRefreshList.Enabled = false;
+            BtnOtherOptions.Enabled = false;
+            BtnActions.Enabled = false;
+
+            Progres.Visible = true;
+            BtnExportToExcel.Visible = false;
+
+            Session.IsProcessing = true;
+            Session.IsStopScroll = false;
+
+            BtnProses.Text = Config.Current.Stop;
+
+            timerSaveSetting.Enabled = true;
+            timerSaveToDb.Enabled = true;
+        }
+
+        private Task<List<WebView2.DevTools.Dom.HtmlElement>> ScrapingExtern()
+        {
+            return GetList();
+        }
+
+        private Task<List<WebView2.DevTools.Dom.HtmlElement>> DoParse(List<WebView2.DevTools.Dom.HtmlElement> items, bool isDetail)
+        {
+            AddLog((isDetail ? "Detail" : "List") + ": " + items.Count + " items");
+            return Task.FromResult(items);
+        }
+
+        private Task Scrape(List<WebView2.DevTools.Dom.HtmlElement> items)
+        {
+            ScrollAndNextPage();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Logs the message as an error and shows it in a window that does not block.
+        /// </summary>
+        private Task ShowErrorAsync(string message)
+        {
+            AddLog(message, "Error");
+            var box = new Form { Text = Text, Size = new Size(420, 160) };
+            box.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill });
+            box.Show(this);
+            return Task.CompletedTask;
+        }
     }
 }

@@ -1,18 +1,20 @@
 using AngleSharp;
 using Microsoft.Web.WebView2.Core;
 using Obsalin.SpiderExtension;
-using Serenity.IO;
 using Sunny.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Windows.Forms;
 using Obsalin;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Obsalin
 {
@@ -22,8 +24,54 @@ namespace Obsalin
     public partial class FrmUsedcarsMotopfoheBg : FrmWithCallBack
     {
         public string ToolName;
+        public AppSession Session;
         AxLog Log;
         AxScrape Result;
+
+        public FrmUsedcarsMotopfoheBg() {
+            InitializeComponent();
+            ToolName = Name;
+
+            // The saved session and the rows saved with it, when there are any.
+            Session = File.Exists(SessionFile) ? JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile)) : new AppSession();
+            if (File.Exists(RowsFile)) foreach (var row in JArray.Parse(File.ReadAllText(RowsFile))) Result.AddData(row.ToString());
+            BtnContinue.Visible = !string.IsNullOrEmpty(Session.LastProcess);
+
+            App.TranslateForms.Add(this);
+            TranslateForm();
+        }
+
+        string SessionFile => Path.Combine(App.Folder, ToolName + ".json");
+        string RowsFile => Path.Combine(App.Folder, ToolName + ".rows.json");
+
+        /// <summary>
+        /// Writes the session, and with withResult the rows of Result too.
+        /// </summary>
+        public void SaveSession(bool withResult) {
+            Directory.CreateDirectory(App.Folder);
+            File.WriteAllText(SessionFile, JsonConvert.SerializeObject(Session));
+            if (withResult) File.WriteAllText(RowsFile, JsonConvert.SerializeObject(Result.Datas));
+        }
+
+        private async void FrmUsedcarsMotopfoheBg_Load(object sender, EventArgs e) {
+            await Browser.EnsureCoreWebView2Async();
+            Browser.CoreWebView2.AddHostObjectToScript("XNBWIN", this);
+            InitFilterUrls();
+            Browser.CoreWebView2.Navigate("https://www.qwerty.it");
+        }
+
+        private void BtnProses_Click(object sender, EventArgs e) {
+            if (Session.IsProcessing) StopProcess(); else StartProcess();
+        }
+
+        private void BtnOtherOptions_Click(object sender, EventArgs e) {
+            using (var frm = new FrmUsedcarsMotopfoheBgSetting(Session)) frm.ShowDialog(this);
+        }
+
+        private void BtnExportToExcel_Click(object sender, EventArgs e) {
+            using (var dlg = new SaveFileDialog { Filter = "Excel|*.xlsx" })
+                if (dlg.ShowDialog(this) == DialogResult.OK) Result.ExportToExcel(dlg.FileName);
+        }
         /// <summary>
         /// Entries are dropped until Log is assigned, and each one is tagged with ToolName.
         /// </summary>
@@ -193,6 +241,7 @@ namespace Obsalin
         public async void GetDetail() {
             // belakang.html
             if (!(await RunScriptAsync("return BG.location.href;")).ToLower().Contains("pfohe_italy")) return;
+            Session.LastProcess = Module1.SERT("ﴉﴫﴺﴊﴫﴺﴯﴧﴢ", 79756622);
 
             while (true) {
                 // When BG.CR is empty, a finish entry is logged and the result of
@@ -212,7 +261,7 @@ namespace Obsalin
                     // fields undefined, and model_year falls back to -1. The price keeps only
                     // digits, so "€ 4.500" gives "4500" and prezzo_logic 4500, while a missing
                     // price gives 0.
-                    await RunScriptAsync(@"
+                    Result.AddData(await RunScriptAsync(@"
                         return await XNB.Send('RunScriptAsync', {
                             Script: `
                                 var D = new CsvRow();
@@ -238,7 +287,8 @@ namespace Obsalin
                                 return JSON.stringify(D);
                             `
                         })
-                    ");
+                    "));
+                    IncrementProgress();
 
                     await Task.Delay(1000);
                 }
