@@ -197,7 +197,7 @@ namespace Obsalin
         {
             AddLog(message, "Error");
             var box = new Form { Text = Text, Size = new Size(420, 160) };
-            box.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill });
+            box.Controls.Add(new UILabel { Text = message, Dock = DockStyle.Fill });
             box.Show(this);
             return Task.CompletedTask;
         }

@@ -27,11 +27,13 @@ namespace Obsalin
         }
 
         /// <summary>
-        /// Decrypts base64 text with the RSA key kept in the key container named key.
+        /// Decrypts base64 text with the RSA key kept in the key container named key; "" is the
+        /// user's default container.
         /// </summary>
         public static string DecryptRSA(this string text, string key)
         {
-            using (var rsa = new RSACryptoServiceProvider(new CspParameters { KeyContainerName = key }))
+            var csp = new CspParameters { KeyContainerName = key, Flags = key == "" ? CspProviderFlags.UseDefaultKeyContainer : CspProviderFlags.NoFlags };
+            using (var rsa = new RSACryptoServiceProvider(csp))
             {
                 return Encoding.UTF8.GetString(rsa.Decrypt(Convert.FromBase64String(text), true));
             }

@@ -131,6 +131,16 @@ namespace Obsalin.Tests
         }
 
         [Fact]
+        public void OptionsShowTheSavedPasswordDecrypted()
+        {
+            var session = new AppSession();
+            var csp = new System.Security.Cryptography.CspParameters { Flags = System.Security.Cryptography.CspProviderFlags.UseDefaultKeyContainer };
+            using (var rsa = new System.Security.Cryptography.RSACryptoServiceProvider(csp))
+                session.Cfg.Password = Convert.ToBase64String(rsa.Encrypt(System.Text.Encoding.UTF8.GetBytes("s3cret"), true));
+            Assert.Equal("s3cret", C(Options(session), "Password").Text);
+        }
+
+        [Fact]
         public void ResetDefaultBringsTheDefaultsBack()
         {
             var dialog = Options(new AppSession());
