@@ -139,7 +139,7 @@ namespace Obsalin
             var arrPage = new string[] { "next", "muka", "belakang", "next" };
             int xi = 0;
             string x = "Next";
-            while (true) {
+            while (Session.IsProcessing) {
 
                 await Task.Delay(5000);
                 var ix = await RunScriptAsync("return BG.location.href;");
@@ -152,7 +152,7 @@ namespace Obsalin
                 var Href = await RunScriptAsync(@"
                     var HrefLast = BG.jQuery('ul.uk-pagination li:last a:first').attr('href');
                     var Hash = BG.ScrapeExtension.dGet('Hash');
-                    if(Hash.EndsWith('1') || Hash == '') HrefLast = HrefLast.replace('1.html', '2.html');
+                    if(Hash.endsWith('1') || Hash == '') HrefLast = HrefLast.replace('1.html', '2.html');
                     return HrefLast;
                 ");
 
@@ -190,7 +190,7 @@ namespace Obsalin
 
                                 var URLnya = BG.location.href;
                                 if (URLnya.indexOf('?') != -1) URLnya = URLnya.split('?')[0];
-                                var UrlData = new URL(`${URLnya}?u=${XNB.Uniqid}&ttc`, location.origin);
+                                var UrlData = new URL(URLnya + '?u=' + XNB.Uniqid + '&ttc', location.origin);
                                 const timeoutId = setTimeout(() => fetch('', { signal }), 5000);
                                 window.ActionPerform = 'Obsalin.Tools.Usedcars.MotopfoheBg.Firefox / 1.0.1';
 
@@ -224,9 +224,8 @@ namespace Obsalin
                 return (await BG.XHR.get(`https://www.qwerty.it/verticale-ajax/motori.php?id=pfohe_italy&area=moto&${Math.random()}`)).split('.php?id=')[1].split('&')[0];
             ");
 
-            // Convert.ToBoolean accepts only "True" or "False" text, ignoring case and surrounding
-            // spaces. Any other text throws FormatException.
-            if (Convert.ToBoolean(a)) {
+            // The page gives the id found in the list's link, or nothing when there is none.
+            if (!string.IsNullOrEmpty(a)) {
                 // The script registers the listener that reports Log::Finish back, which is the
                 // marker being waited on.
                 await WaitPageLoad(
@@ -243,7 +242,10 @@ namespace Obsalin
             if (!(await RunScriptAsync("return BG.location.href;")).ToLower().Contains("pfohe_italy")) return;
             Session.LastProcess = Module1.SERT("ﴉﴫﴺﴊﴫﴺﴯﴧﴢ", 79756622);
 
-            while (true) {
+            // Runs until the run stops, or up to the pass that finds BG.CR empty.
+            bool more = true;
+            while (more && Session.IsProcessing) {
+                more = await RunScriptAsync("return BG.CR.length > 0;") == "True";
                 // When BG.CR is empty, a finish entry is logged and the result of
                 // BG.Obsalin.Pindah() is returned instead of a row.
                 var a = await RunScriptAsync(@"

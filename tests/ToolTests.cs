@@ -19,7 +19,7 @@ namespace Obsalin.Tests
     /// Drives the tool as the program joins it. Needs an X display, and the hub stand-in on the
     /// default HubUrl for the Start tests.
     /// </summary>
-    public class ToolTests
+    public class ToolTests : IDisposable
     {
         const string Href = "return BG.location.href;";
         const string Belakang = "https://www.qwerty.it/pfohe_italy/belakang.html";
@@ -30,6 +30,14 @@ namespace Obsalin.Tests
         public ToolTests()
         {
             App.Folder = Path.Combine(Path.GetTempPath(), "obsalin-tests-" + Guid.NewGuid().ToString("N"));
+        }
+
+        /// <summary>
+        /// Closes the test's windows, so that no timer of theirs writes into the next test's folder.
+        /// </summary>
+        public void Dispose()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().ToArray()) form.Dispose();
         }
 
         static T Get<T>(object o, string name) =>
@@ -179,7 +187,7 @@ namespace Obsalin.Tests
         [Fact]
         public void StartConnectsToTheHubAndRunsTheListStage()
         {
-            var form = Open(s => s.Contains("verticale-ajax") ? "False" : null);
+            var form = Open();
             Click(form, "BtnProses");
             Assert.True(C(form, "Waiting").Visible);
             Until(() => C(form, "BtnProses").Enabled);
@@ -199,12 +207,11 @@ namespace Obsalin.Tests
         [Fact]
         public void StartShowsAndLogsAnErrorOfAStage()
         {
-            // An empty page answers the list stage with nothing, which is not a boolean.
-            var form = Open();
+            var form = Open(s => s.Contains("verticale-ajax") ? throw new InvalidOperationException("no list") : (object)null);
             Click(form, "BtnProses");
             Until(() => C(form, "BtnProses").Enabled && form.OwnedForms.Length == 1);
-            Assert.Equal("Error", LastLog(form)[2]);
-            Assert.Equal(LastLog(form)[3], form.OwnedForms[0].Controls[0].Text);
+            Assert.Equal(new[] { "Error", "no list" }, LastLog(form).Skip(2));
+            Assert.Equal("no list", form.OwnedForms[0].Controls[0].Text);
         }
 
         [Fact]
@@ -244,11 +251,15 @@ namespace Obsalin.Tests
         [Fact]
         public void StopBringsTheControlsBackAndSavesTheStopTime()
         {
-            var form = Reopen(DetailStage, s => s.Contains(Href) ? Belakang : s.Contains("CsvRow") ? Honda : null);
+            var form = Reopen(DetailStage, s => s.Contains(Href) ? Belakang : s.Contains("BG.CR.length > 0") ? true : s.Contains("CsvRow") ? Honda : (object)null);
             Click(form, "BtnContinue");
-            Until(() => Get<AxScrape>(form, "Result").Datas.Count > 0);
+            Until(() => Get<AxScrape>(form, "Result").Datas.Count > 1);
             var before = DateTime.Now.AddSeconds(-1);
             Click(form, "BtnProses");
+            Pump(1500);
+            var scripts = Page(form).Scripts.Count;
+            Pump(2500);
+            Assert.Equal(scripts, Page(form).Scripts.Count);
             Assert.Equal(CT.Current.Start, C(form, "BtnProses").Text);
             foreach (var name in new[] { "Category", "LimitResults", "SaveToList", "BtnAddList", "BtnRefreshList", "BtnOtherOptions", "BtnActions", "BtnExportToExcel" })
                 Assert.True(C(form, name).Enabled && C(form, name).Visible, name);
@@ -287,13 +298,19 @@ namespace Obsalin.Tests
             var cr = new Queue<string>(new[] { "u1", "NOAKTIF", "u2" });
             var rows = new Queue<string>(new[] { Honda, Yamaha });
             var form = Open(s => s.Contains(Href) ? Belakang
-                : s.Contains("BG.CR.length") ? (cr.Count > 0 ? cr.Dequeue() : null)
-                : s.Contains("CsvRow") ? (rows.Count > 0 ? rows.Dequeue() : null) : null);
+                : s.Contains("BG.CR.length > 0") ? cr.Count > 0
+                : s.Contains("BG.CR.shift") ? (cr.Count > 0 ? cr.Dequeue() : null)
+                : s.Contains("CsvRow") ? (rows.Count > 0 ? rows.Dequeue() : null) : (object)null);
+            form.Session.IsProcessing = true;
             form.GetDetail();
             var result = Get<AxScrape>(form, "Result");
-            Until(() => result.Datas.Count == 2);
+
+            // The pass that finds the queue empty moves on (Pindah) and is the last.
+            Until(() => Get<ProgressBar>(form, "Progres").Value == 3);
+            Pump(1500);
+            Assert.Equal(4, Page(form).Scripts.Count(s => s.Contains("BG.CR.shift")));
+            Assert.Equal(2, result.Datas.Count);
             Assert.Equal(DetailStage, form.Session.LastProcess);
-            Assert.Equal(2, Get<ProgressBar>(form, "Progres").Value);
             Assert.Equal(4500L, result.Datas[0]["prezzo_logic"]);
             Assert.False(result.Datas[1].ContainsKey("model"));
             Assert.Equal("Yamaha", result.Grid.Rows[1].Cells["title"].Value);
@@ -311,6 +328,7 @@ namespace Obsalin.Tests
         public void ScrollAndNextPageRunsTheFourStepsOnAMopLink()
         {
             var form = Open(s => s.Contains(Href) ? Belakang : s.Contains("uk-pagination") ? "/Mop/2.html" : null);
+            form.Session.IsProcessing = true;
             form.ScrollAndNextPage();
             var steps = new List<string>();
             Until(() => Get<AxLog>(form, "Log").Grid.Rows.Count == 4, 60, () => PostMarker(form, "ctl00_ContentPlaceHolderEvent_lb_userHandleLink"));
@@ -322,21 +340,32 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void ScrollAndNextPageEndsOffThePath()
+        public void ScrollAndNextPageEndsOffThePathOrOnStop()
         {
             var hrefs = new Queue<string>(new[] { Belakang, "https://www.qwerty.it/" });
             var form = Open(s => s.Contains(Href) ? hrefs.Dequeue() : s.Contains("uk-pagination") ? "/list/2.html" : null);
+            form.Session.IsProcessing = true;
             form.ScrollAndNextPage();
             Until(() => hrefs.Count == 0, 30, () => PostMarker(form, "motopfoheBg_menu"));
             Pump(6000);
             Assert.Equal(4, Page(form).Scripts.Count);
             Assert.Contains("XNB.Send('RunScriptAsync'", Page(form).Scripts[2]);
+
+            // Stop ends it on the site's path too.
+            var stopped = Open(s => s.Contains(Href) ? Belakang : s.Contains("uk-pagination") ? "/list/2.html" : null);
+            stopped.Session.IsProcessing = true;
+            stopped.ScrollAndNextPage();
+            Until(() => Page(stopped).Scripts.Count > 0);
+            stopped.Session.IsProcessing = false;
+            var end = DateTime.Now.AddSeconds(7);
+            Until(() => DateTime.Now > end, 30, () => PostMarker(stopped, "motopfoheBg_menu"));
+            Assert.Equal(3, Page(stopped).Scripts.Count);
         }
 
         [Fact]
-        public void GetListWaitsForTheFinishOnlyWhenThePageSaysTrue()
+        public void GetListWaitsForTheFinishOnlyWhenThePageGivesAnId()
         {
-            var answer = "True";
+            var answer = "pfohe_italy";
             var form = Open(s => s.Contains("verticale-ajax") ? answer : null);
             var list = form.GetList();
             Until(() => Page(form).Scripts.Count == 2);
@@ -347,7 +376,7 @@ namespace Obsalin.Tests
             Assert.Empty(list.Result);
             Assert.Contains("XNB.SendScript('WaitLoad', { Param: 'Log::Finish' })", Page(form).Scripts[1]);
 
-            answer = "False";
+            answer = null;
             var second = form.GetList();
             Until(() => second.IsCompleted);
             Assert.Equal(3, Page(form).Scripts.Count);
