@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Config = Obsalin.CT;
 
 namespace Obsalin
 {
@@ -37,7 +36,7 @@ namespace Obsalin
                 Session.IsProcessing = true;
                 Session.IsStopScroll = true;
 
-                BtnProses.Text = Config.Current.Stop;
+                BtnProses.Text = CT.Current.Stop;
                 BtnProses.Enabled = true;
 
                 // These timers run only during a run; StopProcess disables them again.
@@ -109,7 +108,7 @@ namespace Obsalin
             BtnRefreshList.Enabled = true;
             BtnOtherOptions.Enabled = true;
             BtnActions.Enabled = true;
-            BtnProses.Text = Config.Current.Start;
+            BtnProses.Text = CT.Current.Start;
             BtnProses.Enabled = true;
 
             Progres.Visible = false;
@@ -167,7 +166,7 @@ namespace Obsalin
             Session.IsProcessing = true;
             Session.IsStopScroll = false;
 
-            BtnProses.Text = Config.Current.Stop;
+            BtnProses.Text = CT.Current.Stop;
 
             timerSaveSetting.Enabled = true;
             timerSaveToDb.Enabled = true;
