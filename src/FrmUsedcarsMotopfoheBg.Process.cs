@@ -71,9 +71,7 @@ namespace Obsalin
             // is shown to the user here.
             try
             {
-                bool hub_berhasil = await InitSignalR();
-
-                if (hub_berhasil)
+                if (await InitSignalR())
                 {
                     WebMsg.Send(Browser, new { Type = W(-1280260930 ^ -1483201742), Action = W(1384215877 ^ 333752533) });
 

@@ -138,7 +138,6 @@ namespace Obsalin
             // "next" appears twice on purpose, so the steps run as next, muka, belakang, next.
             var arrPage = new string[] { "next", "muka", "belakang", "next" };
             int xi = 0;
-            string x = "Next";
             while (Session.IsProcessing) {
 
                 await Task.Delay(5000);
@@ -166,7 +165,7 @@ namespace Obsalin
                         await Task.Delay(5000);
                         await WaitPageLoad(new List<string>() { "ctl00_ContentPlaceHolderEvent_lb_userHandleLink" });
                         xi++;
-                        AddLog($"Scrape Next Page Item {xi}. {x}");
+                        AddLog($"Scrape Next Page Item {xi}. Next");
                     }
                     break;
                 }
@@ -234,7 +233,7 @@ namespace Obsalin
                 );
             }
 
-            return Task.FromResult(new List<WebView2.DevTools.Dom.HtmlElement>()).Result;
+            return new List<WebView2.DevTools.Dom.HtmlElement>();
         }
 
         public async void GetDetail() {

@@ -70,8 +70,7 @@ namespace Obsalin
         
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg     = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
         
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
