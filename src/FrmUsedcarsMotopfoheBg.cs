@@ -137,14 +137,14 @@ namespace Obsalin
         public async void ScrollAndNextPage() {
             // "next" appears twice on purpose, so the steps run as next, muka, belakang, next.
             var arrPage = new string[] { "next", "muka", "belakang", "next" };
-            int xi = 0;
+            int step = 0;
             while (Session.IsProcessing) {
 
                 await Task.Delay(5000);
-                var ix = await RunScriptAsync("return BG.location.href;");
+                var url = await RunScriptAsync("return BG.location.href;");
                 // The href is lowercased, so the pfohe_italy check ignores case. Leaving that path
                 // ends the loop.
-                if (!ix.ToLower().Contains("pfohe_italy")) break;
+                if (!url.ToLower().Contains("pfohe_italy")) break;
 
                 // When the stored Hash is empty or ends in "1", the last pagination link is
                 // rewritten from page 1 to page 2.
@@ -156,16 +156,16 @@ namespace Obsalin
                 ");
 
                 // A link containing "Mop" switches to the four fixed steps and then ends the whole
-                // loop. xi is never reset, so these steps run at most once per call.
+                // loop. step is never reset, so these steps run at most once per call.
                 if (Href.Contains("Mop")) {
-                    while (xi < 4) {
+                    while (step < 4) {
                         // The step name sits inside double quotes in a javascript: URL, so entries
                         // must not contain quotes.
-                        await RunScriptAsync($"BG.location.href = 'javascript:void(BG.Obsalin.Koleksi(\"{arrPage[xi]}\"));'");
+                        await RunScriptAsync($"BG.location.href = 'javascript:void(BG.Obsalin.Koleksi(\"{arrPage[step]}\"));'");
                         await Task.Delay(5000);
                         await WaitPageLoad(new List<string>() { "ctl00_ContentPlaceHolderEvent_lb_userHandleLink" });
-                        xi++;
-                        AddLog($"Scrape Next Page Item {xi}. Next");
+                        step++;
+                        AddLog($"Scrape Next Page Item {step}. Next");
                     }
                     break;
                 }
@@ -219,12 +219,12 @@ namespace Obsalin
         /// The list returned is empty in every case; the call only waits for the Log::Finish event.
         /// </summary>
         public async Task<List<WebView2.DevTools.Dom.HtmlElement>> GetList() {
-            var a = await RunScriptAsync(@"
+            var id = await RunScriptAsync(@"
                 return (await BG.XHR.get(`https://www.qwerty.it/verticale-ajax/motori.php?id=pfohe_italy&area=moto&${Math.random()}`)).split('.php?id=')[1].split('&')[0];
             ");
 
             // The page gives the id found in the list's link, or nothing when there is none.
-            if (!string.IsNullOrEmpty(a)) {
+            if (!string.IsNullOrEmpty(id)) {
                 // The script registers the listener that reports Log::Finish back, which is the
                 // marker being waited on.
                 await WaitPageLoad(
@@ -247,7 +247,7 @@ namespace Obsalin
                 more = await RunScriptAsync("return BG.CR.length > 0;") == "True";
                 // When BG.CR is empty, a finish entry is logged and the result of
                 // BG.Obsalin.Pindah() is returned instead of a row.
-                var a = await RunScriptAsync(@"
+                var item = await RunScriptAsync(@"
                     if (BG.CR.length) return BG.CR.shift(); else {
                         BG.addLog('Csv Scrape', 'Selesai', '');
                         return BG.Obsalin.Pindah();
@@ -255,7 +255,7 @@ namespace Obsalin
                 ");
 
                 // For "NOAKTIF", no row is scraped in this pass and no delay follows.
-                if (a == "NOAKTIF") await RunScriptAsync("BG.AktifKan();");
+                if (item == "NOAKTIF") await RunScriptAsync("BG.AktifKan();");
                 else {
                     // Titles are split on single spaces, so "Honda CBR 600 2008" gives brand
                     // Honda, model CBR, varian 600 and model_year 2008. Shorter titles leave later

@@ -157,8 +157,8 @@ namespace Obsalin
         
         public void SetFilterPhoneInitial()
         {
-            string str  = "";
-            string str2;
+            string info = "";
+            string prefix;
             
             try
             {
@@ -168,7 +168,7 @@ namespace Obsalin
                 
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    str2 = StringHelper.GetBetween(PhoneFormat.Text, "բ", "녬");
+                    prefix = StringHelper.GetBetween(PhoneFormat.Text, "բ", "녬");
                     
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
@@ -177,10 +177,10 @@ namespace Obsalin
                         
                         for (int i = 0; i < initials.Length; i++)
                         {
-                            list.Add(str2 + initials[i] + "챮챮");
+                            list.Add(prefix + initials[i] + "챮챮");
                         }
 
-                        str = string.Join("禝禑", list);
+                        info = string.Join("禝禑", list);
                     }
                 }
             }
@@ -189,7 +189,7 @@ namespace Obsalin
                 App.Debug("SetFilterPhoneInitial Error: " + ex.Message, "");
             }
 
-            FilterPhoneInitialInfo.Text = str + "ꎜꎒ" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = info + "ꎜꎒ" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
         #endregion Event Handler
         
